@@ -1,0 +1,7 @@
+namespace ShareDLL
+{
+    public interface IMyService
+    {
+        string SayHello(string name);
+    }
+}
